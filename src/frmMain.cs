@@ -81,7 +81,7 @@ namespace GallaVio.Examples.WinForms.WebVersionCheck
 			{
 
 				theMessage =  "A new version is available: " + newVersion +
-					".\r\nAbstract: " + abstractText + "\r\nCustom Text: " + customText + '\r' + '\n' + '\r' + '\n' +
+					".\r\nAbstract: " + abstractText + "\r\nCustom Text: " + customText + "\r\n\r\n" +
 					"Would you like to download now?";
 
 				if (MessageBox.Show(theMessage, "Update Available",MessageBoxButtons.YesNo, 
