@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GallaVio.Examples.WinForms;
 using System.Xml;
 
 namespace GallaVio.Examples.WinForms.WebVersionCheck
